@@ -21,6 +21,10 @@ public class InputTest : MonoBehaviour
 
     void OnEnable()
     {
+        var input = Singleton<InputManager>.Instance;
+        input.OnMouseDown += OnMouseDown;
+        input.OnMouseMove += OnMouseMove;
+        input.OnMouseUp += OnMouseUp;
     }
 
     /// <summary>
