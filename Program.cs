@@ -1,4 +1,4 @@
-// The start: plays one scene, the mouse held as standard input says.
+// The start: one scene, played from standard input.
 using System;
 using System.Reflection;
 using lanlera;
@@ -22,6 +22,7 @@ Text nickName = tag.gameObject.AddComponent<Text>();
 typeof( uiIndicator ).GetField( "txtNickName", BindingFlags.Instance | BindingFlags.NonPublic ).SetValue( tag, nickName );
 tag.Setup( player.transform, "Player1" );
 new GameObject( "InputTest" ).AddComponent<InputTest>().trIcon = new GameObject( "Icon" ).transform;
+zombie.transform.rotation = Quaternion.Euler( new Vector3( 0, 90, 0 ) );
 new GameObject( "TestMovement" ).AddComponent<TestMovement>().testZombie = zombie;
 farMesh.transform.position = new Vector3( 1000, 0, 0 );
 farMesh.AddComponent<MeshRenderer>();

@@ -1,4 +1,4 @@
-// Stand-in for Photon PUN: no server; a Player is one client's view of that player.
+// Stand-in for Photon PUN, with no server.
 using System.Collections.Generic;
 using ExitGames.Client.Photon;
 using Photon.Realtime;

@@ -48,12 +48,7 @@ namespace UnityEngine
 		public Transform transform { get; }
 		public bool activeSelf { get; private set; } = true;
 
-		public GameObject( string name )
-		{
-			this.name = name;
-			all.Add( this );
-			transform = AddComponent<Transform>();
-		}
+		public GameObject( string name ) { this.name = name; all.Add( this ); transform = AddComponent<Transform>(); }
 
 		public static GameObject Find( string name ) => all.FirstOrDefault( g => g.activeSelf && g.name == name );
 		public void SetActive( bool value ) => activeSelf = value;
@@ -76,7 +71,7 @@ namespace UnityEngine
 			Input.heldBefore = Input.held;
 		}
 
-		static void Send( Component c, string message ) => c.GetType().GetMethod( message, BindingFlags.Instance | BindingFlags.NonPublic )?.Invoke( c, null );
+		static void Send( Component c, string message ) => c.GetType().GetMethod( message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic )?.Invoke( c, null );
 	}
 
 	public class Component : Object

@@ -7,7 +7,7 @@ using lanlera;
 using UnityEngine;
 using Xunit;
 
-// One class, so that its tests take turns over the stand-ins' one scene.
+// One class: its tests take turns over the stand-ins' one scene.
 public class JobTests
 {
 	static string[] Start( string input )
@@ -35,7 +35,7 @@ public class JobTests
 		Start( "400 300 1\n500 300 9\nup\n" );
 		Assert.Equal( new Vector3(), copy.transform.position );
 
-		// The server hands on the first scene's player's properties.
+		// The server's part: hand on the owner's properties.
 		Transform player = GameObject.Find( "Player" ).transform;
 		remote.SetCustomProperties( player.GetComponent<PhotonView>().Owner.CustomProperties );
 		GameObject.Step();
@@ -73,9 +73,9 @@ public class JobTests
 	}
 
 	[Fact]
-	public void ZombieAdvancesAlongZEachFrame()
+	public void ZombieAdvancesAlongItsOwnZEachFrame()
 	{
-		Assert.Contains( "zombie (0.00, 0.00, 0.40)", Start( "up\nup\n" )[ 1 ] );
+		Assert.Contains( "zombie (0.40, 0.00, 0.00)", Start( "up\nup\n" )[ 1 ] );
 	}
 
 	[Fact]
