@@ -1,5 +1,4 @@
 // The start: one scene, played from standard input.
-using System;
 using System.Reflection;
 using lanlera;
 using Photon.Pun;
@@ -37,5 +36,5 @@ for( string line; ( line = Console.ReadLine() ) != null; )
 		Input.SetMouse( held ? new Vector3( float.Parse( words[ 0 ] ), float.Parse( words[ 1 ] ), 0 ) : Input.mousePosition, held );
 		GameObject.Step();
 	}
-	Console.WriteLine( $"player {player.transform.position} facing {player.transform.rotation * new Vector3( 0, 0, 1 )}, tag {nickName.text} at {tag.transform.position} shown {tag.gameObject.activeSelf}, zombie {zombie.transform.position}, far mesh shown {farMesh.activeSelf}" );
+	Console.WriteLine( $"player {player.transform.position} facing {player.transform.rotation * new Vector3( 0, 0, 1 )}, tag {nickName.text} at {tag.transform.position} shown {nickName.enabled}, zombie {zombie.transform.position}, far mesh shown {farMesh.GetComponent<MeshRenderer>().enabled}" );
 }

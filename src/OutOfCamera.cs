@@ -13,7 +13,7 @@ public class OutOfCamera : MonoBehaviour
     {
         if (!renderer) return;
 
-        // Active state follows whether any camera currently draws the mesh.
-        gameObject.SetActive(renderer.isVisible);
+        // The mesh is drawn only inside the main camera's view.
+        renderer.enabled = Camera.main.WorldToViewportPoint(transform.position) is { z: > 0, x: >= 0 and <= 1, y: >= 0 and <= 1 };
     }
 }

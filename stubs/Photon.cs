@@ -1,5 +1,4 @@
 // Stand-in for Photon PUN, with no server.
-using System.Collections.Generic;
 using ExitGames.Client.Photon;
 using Photon.Realtime;
 using UnityEngine;

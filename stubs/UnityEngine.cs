@@ -1,7 +1,4 @@
 // Stand-in for the Unity engine: only what the scripts call.
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using N = System.Numerics;
 
@@ -17,7 +14,7 @@ namespace UnityEngine
 		public static Vector3 operator *( Vector3 a, float d ) => new( a.x * d, a.y * d, a.z * d );
 		public float sqrMagnitude => x * x + y * y + z * z;
 		public void Normalize() => this = sqrMagnitude > 1e-10f ? this * ( 1f / MathF.Sqrt( sqrMagnitude ) ) : new();
-		public static Vector3 Lerp( Vector3 a, Vector3 b, float t ) => a + ( b - a ) * Math.Clamp( t, 0f, 1f );
+		public static Vector3 Lerp( Vector3 a, Vector3 b, float t ) => a + ( b - a ) * t;
 		public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 	}
 
@@ -25,7 +22,7 @@ namespace UnityEngine
 	{
 		N.Quaternion q;
 
-		public static Quaternion Lerp( Quaternion a, Quaternion b, float t ) => new() { q = N.Quaternion.Lerp( a.q, b.q, Math.Clamp( t, 0f, 1f ) ) };
+		public static Quaternion Lerp( Quaternion a, Quaternion b, float t ) => new() { q = N.Quaternion.Lerp( a.q, b.q, t ) };
 		public static Quaternion Euler( Vector3 e ) => new() { q = N.Quaternion.CreateFromYawPitchRoll( e.y * MathF.PI / 180, e.x * MathF.PI / 180, e.z * MathF.PI / 180 ) };
 		// Turns z toward f on the ground plane.
 		public static Quaternion LookRotation( Vector3 f ) => new() { q = N.Quaternion.CreateFromYawPitchRoll( MathF.Atan2( f.x, f.z ), 0, 0 ) };
@@ -46,12 +43,10 @@ namespace UnityEngine
 		string name;
 
 		public Transform transform { get; }
-		public bool activeSelf { get; private set; } = true;
 
 		public GameObject( string name ) { this.name = name; all.Add( this ); transform = AddComponent<Transform>(); }
 
-		public static GameObject Find( string name ) => all.FirstOrDefault( g => g.activeSelf && g.name == name );
-		public void SetActive( bool value ) => activeSelf = value;
+		public static GameObject Find( string name ) => all.FirstOrDefault( g => g.name == name );
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
 		public T AddComponent<T>() where T : Component, new()
@@ -66,7 +61,7 @@ namespace UnityEngine
 		public static void Step()
 		{
 			foreach( string message in new[] { "FixedUpdate", "Update", "LateUpdate" } )
-				foreach( GameObject g in all.Where( g => g.activeSelf ).ToArray() )
+				foreach( GameObject g in all )
 					g.components.ForEach( c => Send( c, message ) );
 			Input.heldBefore = Input.held;
 		}
@@ -88,14 +83,15 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool isVisible => Camera.main.WorldToScreenPoint( transform.position ) is { z: > 0, x: >= 0 and <= 800, y: >= 0 and <= 600 };
+		public bool enabled = true;
+		public bool isVisible => enabled && Camera.main.WorldToViewportPoint( transform.position ) is { z: > 0, x: >= 0 and <= 1, y: >= 0 and <= 1 };
 	}
 
 	public class Transform : Component
 	{
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.Euler( new() );
-		public Transform parent { get; private set; }
+		public Transform parent;
 
 		public void SetParent( Transform parent, bool worldPositionStays ) => this.parent = parent;
 		public void Translate( float x, float y, float z ) => position += rotation * new Vector3( x, y, z );
@@ -109,6 +105,7 @@ namespace UnityEngine
 		public Camera() { main = this; }
 		public Vector3 WorldToScreenPoint( Vector3 p ) => p - transform.position;
 		public Vector3 ScreenToWorldPoint( Vector3 s ) => s + transform.position;
+		public Vector3 WorldToViewportPoint( Vector3 p ) => ScreenToViewportPoint( WorldToScreenPoint( p ) );
 		public Vector3 ScreenToViewportPoint( Vector3 s ) => new( s.x / 800, s.y / 600, s.z );
 	}
 
@@ -132,5 +129,5 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-	public class Text : Component { public string text; }
+	public class Text : Component { public string text; public bool enabled = true; }
 }

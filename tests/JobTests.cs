@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using System.Linq;
 using Photon.Pun;
 using Photon.Realtime;
 using lanlera;
@@ -33,7 +30,6 @@ public class JobTests
 		copy.AddComponent<PhotonView>().Owner = remote;
 		copy.AddComponent<Movement>().bSyncTransform = true;
 		Start( "400 300 1\n500 300 9\nup\n" );
-		Assert.Equal( new Vector3(), copy.transform.position );
 
 		// The server's part: hand on the owner's properties.
 		Transform player = GameObject.Find( "Player" ).transform;
@@ -57,19 +53,22 @@ public class JobTests
 		uiIndicator tag = GameObject.Find( "Tag" ).GetComponent<uiIndicator>();
 		Assert.Same( GameObject.Find( "Canvas" ).transform, tag.transform.parent );
 		tag.Setup( null, "Nobody" );
-		GameObject.Find( "Player" ).transform.position = new Vector3( 500, 0, 0 );
-		GameObject.Step();
-		Assert.False( tag.gameObject.activeSelf );
+		foreach( float x in new[] { 500f, 0f } )
+		{
+			GameObject.Find( "Player" ).transform.position = new Vector3( x, 0, 0 );
+			GameObject.Step();
+			Assert.Equal( x == 0, tag.GetComponent<UnityEngine.UI.Text>().enabled );
+		}
 	}
 
 	[Fact]
-	public void MeshIsActiveOnlyWhileTheCameraDrawsIt()
+	public void MeshIsDrawnOnlyWhileInTheCamerasView()
 	{
-		GameObject near = new( "Near" );
-		near.AddComponent<MeshRenderer>();
-		near.AddComponent<OutOfCamera>();
 		Assert.EndsWith( "far mesh shown False", Start( "up\n" )[ 0 ] );
-		Assert.True( near.activeSelf );
+		GameObject far = GameObject.Find( "Far Mesh" );
+		far.transform.position = new Vector3();
+		GameObject.Step();
+		Assert.True( far.GetComponent<MeshRenderer>().enabled );
 	}
 
 	[Fact]

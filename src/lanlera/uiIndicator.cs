@@ -28,7 +28,7 @@ namespace lanlera
 		void LateUpdate()
 		{
 			if( targetRenderer != null )
-				gameObject.SetActive( targetRenderer.isVisible );
+				txtNickName.enabled = targetRenderer.isVisible;
 
 			if( targetTransform != null )
 			{
