@@ -48,8 +48,6 @@ public class InputTest : MonoBehaviour
         Vector3 dest = new Vector3(dir.x, 0, dir.y);
         dest.Normalize();
         Debug.Log("Direction : " + dest);
-
-        var lookRot = Quaternion.Euler(dest);
     }
 
     void OnMouseUp(Vector3 pos)
