@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 // One class: its tests take turns over the stand-ins' one scene.
-public class JobTests
+public class GameTests
 {
 	static string[] Start( string input )
 	{
